@@ -1,0 +1,23 @@
+using System;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.EditorInput;
+using Autodesk.Aec.DatabaseServices;
+
+#pragma warning disable 1591
+namespace Autodesk.Aec.Building.DatabaseServices {
+/// <summary>
+/// Dictionary that holds connector styles; only typed access to the native object is added.
+/// </summary>
+[Wrapper("AecbDictConnectorStyle")]
+public class DictionaryConnectorStyle : Autodesk.Aec.DatabaseServices.Dictionary {
+#pragma warning disable 1591
+	unsafe internal AecbDictConnectorStyle *GetImpObj()
+	{
+		unsafe { AecbDictConnectorStyle *ret = (AecbDictConnectorStyle *)UnmanagedObject.ToPointer(); GC.KeepAlive(this); return ret; }
+	}
+	protected internal DictionaryConnectorStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) {}
+#pragma warning restore 1591
+}
+}
