@@ -434,6 +434,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			((ICollection)this).CopyTo((Array)array, start);
 		}
 
+		void ICollection.CopyTo(Array array, int index)
+		{
+			CollectionCopy.CopyTo(this, array, index);
+		}
+
 		object ICollection.SyncRoot
 		{
 			get
@@ -469,6 +474,20 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			{
 				return false;
 			}
+		}
+
+		/// <summary>
+		/// The definition keeps its own copy of both strings, so later changes to the item are not
+		/// written back.
+		/// </summary>
+		public unsafe int Add(LayerKeyOverride item)
+		{
+			fixed (char* szOverride = item.Override, szValue = item.Value)
+			{
+				Autodesk.AutoCAD.Runtime.Interop.Check(AecbDbSystemDef_addLayerKeyOverride(m_pTable.GetImpObj(), szOverride, szValue));
+			}
+			GC.KeepAlive(this);
+			return Count - 1;
 		}
 
 		int IList.Add(object value)
@@ -555,8 +574,22 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		}
 
 		[Category("Miscellaneous")]
-		public LayerKeyOverride this[int index]
+		public unsafe LayerKeyOverride this[int index]
 		{
+			get
+			{
+				// Each read builds a new detached pair from the native strings.
+				if (index >= 0 && index < Count)
+				{
+					char* szOverride;
+					char* szValue;
+					Autodesk.AutoCAD.Runtime.Interop.Check(AecbDbSystemDef_getLayerKeyOverride(m_pTable.GetImpObj(), index, &szOverride, &szValue));
+					LayerKeyOverride result = new LayerKeyOverride(new string(szOverride), new string(szValue));
+					GC.KeepAlive(this);
+					return result;
+				}
+				throw new ArgumentOutOfRangeException("index");
+			}
 			set
 			{
 				throw new InvalidOperationException();
@@ -699,6 +732,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		public void CopyTo(TagReference[] array, int start)
 		{
 			((ICollection)this).CopyTo((Array)array, start);
+		}
+
+		void ICollection.CopyTo(Array array, int index)
+		{
+			CollectionCopy.CopyTo(this, array, index);
 		}
 
 		object ICollection.SyncRoot

@@ -186,19 +186,19 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         bool System.Collections.IList.Contains(Object value)
         {
-            return ((System.Collections.IList)this).
+            return this.
               Contains((ConnectionComponentMember)value);
         }
 
         int System.Collections.IList.IndexOf(Object value)
         {
-            return ((System.Collections.IList)this)
+            return this
               .IndexOf((ConnectionComponentMember)value);
         }
 
         void System.Collections.IList.Insert(int index, Object value)
         {
-            ((System.Collections.IList)this).Insert(
+            this.Insert(
               index, (ConnectionComponentMember)value);
         }
 
@@ -221,13 +221,88 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
             set
             {
-                ((System.Collections.IList)this)[index] = (ConnectionComponentMember)value;
+                this[index] = (ConnectionComponentMember)value;
             }
         }
 
         public System.Collections.IEnumerator GetEnumerator()
         {
             return new ConnectionComponentMemberCollectionEnumerator(this);
+        }
+
+        [Category("Miscellaneous")]
+        unsafe public int Count
+        {
+            get
+            {
+                int count = AecbDbBuildingServiceMember_count(m_pReference.GetImpObj());
+                GC.KeepAlive(this);
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// The returned wrapper does not own the native member; an index outside 0..Count-1
+        /// throws, and a null native member gives null.
+        /// </summary>
+        [Category("Miscellaneous")]
+        unsafe public ConnectionComponentMember this[int index]
+        {
+            get
+            {
+                if (index >= 0 && index < this.Count)
+                {
+                    AecbConnectionComponentMember* ptr = AecbDbBuildingServiceMember_item(m_pReference.GetImpObj(), index);
+                    GC.KeepAlive(this);
+                    return ptr == null ? null : new ConnectionComponentMember(new IntPtr(ptr), false);
+                }
+                throw new System.ArgumentOutOfRangeException("index");
+            }
+            set
+            {
+                throw new System.InvalidOperationException();
+            }
+        }
+
+        /// <summary>
+        /// On success the native member owns the item, so its wrapper stops deleting it.
+        /// </summary>
+        unsafe public int Add(ConnectionComponentMember item)
+        {
+            Interop.Check(AecbDbBuildingServiceMember_add(m_pReference.GetImpObj(), item.GetImpObj()));
+            Interop.SetAutoDelete(item, false);
+            GC.KeepAlive(this);
+            return this.Count - 1;
+        }
+
+        unsafe public void Remove(ConnectionComponentMember item)
+        {
+            Interop.Check(AecbDbBuildingServiceMember_remove(m_pReference.GetImpObj(), item.GetImpObj()));
+            GC.KeepAlive(this);
+        }
+
+        unsafe public void Clear()
+        {
+            Interop.Check(AecbDbBuildingServiceMember_clear(m_pReference.GetImpObj()));
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Searching and inserting by item are not supported and always throw.
+        /// </summary>
+        public bool Contains(ConnectionComponentMember item)
+        {
+            throw new System.InvalidOperationException();
+        }
+
+        public int IndexOf(ConnectionComponentMember item)
+        {
+            throw new System.InvalidOperationException();
+        }
+
+        public void Insert(int index, ConnectionComponentMember item)
+        {
+            throw new System.InvalidOperationException();
         }
     }
 }

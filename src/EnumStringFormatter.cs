@@ -14,7 +14,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// Hands out itself only for ICustomFormatter, so formatting routes into Format below; any
         /// other type gets null.
         /// </summary>
-        public virtual object GetFormat(Type argType)
+        public virtual object GetFormat(System.Type argType)
         {
             //we must be asking for an ICustomFormatter
             if (argType == typeof(ICustomFormatter))

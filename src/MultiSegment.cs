@@ -181,9 +181,8 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			// Tests whether the start profile exists, not the end profile, so a segment with no
-			// start profile returns null even if it has an end profile.
-			if(Module1.boc(GetImpObj(), (int)index) != null)
+			// A segment without an end profile yields null instead of an exception.
+			if(Module1.bnv(GetImpObj(), (int)index) != null)
 			{
 				IntPtr __newObj = new IntPtr(Module1.bnv(GetImpObj(), (int)index));
 				// Not owned by the wrapper, for the same reason as the start profile.

@@ -18,6 +18,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
             ((ICollection)this).CopyTo((Array)array, start);
         }
 
+        void ICollection.CopyTo(Array array, int index)
+        {
+            CollectionCopy.CopyTo(this, array, index);
+        }
+
         /// <summary>
         /// Returns null, so callers cannot lock on this collection.
         /// </summary>
@@ -68,7 +73,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public unsafe int Add(MultiViewPartAnnotationBlock item)
         {
             AecbDbMvPartBase* impObj = m_pPartBase.GetImpObj();
-            AecbMvPartAnnotationBlock* itemImpObj = item.GetImpObj();
+            AecbMvPartAnnotationBlock* itemImpObj = (AecbMvPartAnnotationBlock*)item.GetImpObj();
             // If the native add fails, Check throws before ownership moves, and the item keeps its
             // autodelete setting.
             Interop.Check((int)Module1.bdk(impObj, itemImpObj));

@@ -18,6 +18,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
             ((ICollection)this).CopyTo((Array)array, start);
         }
 
+        void ICollection.CopyTo(Array array, int index)
+        {
+            CollectionCopy.CopyTo(this, array, index);
+        }
+
         object ICollection.SyncRoot
         {
             get
@@ -65,7 +70,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public unsafe int Add(MultiViewPartConnector item)
         {
             AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
-            AecbMvPartConnector* itemImpObj = item.GetImpObj();
+            AecbMvPartConnector* itemImpObj = (AecbMvPartConnector*)item.GetImpObj();
             Interop.Check((int)Module1.bek(impObj, itemImpObj));
             Interop.SetAutoDelete(item, false);
             GC.KeepAlive(this);
@@ -112,7 +117,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public unsafe void Insert(int index, MultiViewPartConnector item)
         {
             AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
-            AecbMvPartConnector* itemImpObj = item.GetImpObj();
+            AecbMvPartConnector* itemImpObj = (AecbMvPartConnector*)item.GetImpObj();
             Interop.Check((int)Module1.bej(impObj, index, itemImpObj));
             // Ownership passes to the native definition only after the insert succeeds.
             Interop.SetAutoDelete(item, false);

@@ -19,6 +19,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
             ((ICollection)this).CopyTo((Array)array, start);
         }
 
+        void ICollection.CopyTo(Array array, int index)
+        {
+            CollectionCopy.CopyTo(this, array, index);
+        }
+
         object ICollection.SyncRoot
         {
             get
@@ -66,7 +71,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public unsafe int Add(MultiViewPartViewDefinition item)
         {
             AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
-            AecbMvPartViewDef* itemImpObj = item.GetImpObj();
+            AecbMvPartViewDef* itemImpObj = (AecbMvPartViewDef*)item.GetImpObj();
             Interop.Check((int)Module1.bgh(impObj, itemImpObj));
             Interop.SetAutoDelete(item, false);
             GC.KeepAlive(this);
@@ -113,7 +118,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         public unsafe void Insert(int index, MultiViewPartViewDefinition item)
         {
             AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
-            AecbMvPartViewDef* itemImpObj = item.GetImpObj();
+            AecbMvPartViewDef* itemImpObj = (AecbMvPartViewDef*)item.GetImpObj();
             Interop.Check((int)Module1.bgg(impObj, index, itemImpObj));
             // Ownership moves only after a successful insert, since Check throws first on failure.
             Interop.SetAutoDelete(item, false);

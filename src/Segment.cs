@@ -711,6 +711,11 @@ return global::Module1.biz(GetImpObj());
 			((ICollection)this).CopyTo (array, start);
 		}
 
+		void ICollection.CopyTo (Array array, int index)
+		{
+			CollectionCopy.CopyTo (this, array, index);
+		}
+
 		#endregion
 
 		#region Properties
