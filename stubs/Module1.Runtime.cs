@@ -43,7 +43,7 @@ internal enum __scrt_native_startup_state { uninitialized, initializing, initial
 internal unsafe partial class Module1
 {
     // C runtime: errno, the invalid-parameter report, byte moves and allocation.
-    private static readonly int* s_errno = (int*)Marshal.AllocHGlobal(sizeof(int));
+    private static readonly int* s_errno = (int*)NativeMemory.AllocZeroed(sizeof(int));
 
     internal static int* _errno() => s_errno;
 
@@ -136,9 +136,7 @@ internal unsafe partial class Module1
     private static readonly ConcurrentDictionary<System.Type, IntPtr> s_maps = new ConcurrentDictionary<System.Type, IntPtr>();
 
     /// <summary>The default of every lookup.</summary>
-    internal static readonly int* afh = (int*)Marshal.AllocHGlobal(sizeof(int));
-
-    static Module1() => *afh = *s_errno = 0;
+    internal static readonly int* afh = (int*)NativeMemory.AllocZeroed(sizeof(int));
 
     private static AecbMapTagToEnum* Map(System.Type enumType) => (AecbMapTagToEnum*)s_maps.GetOrAdd(enumType, type =>
     {

@@ -17,7 +17,7 @@ namespace HostStandIn
     /// </summary>
     public sealed class NativeObject
     {
-        private readonly Dictionary<string, object> m_fields = new Dictionary<string, object>();
+        private readonly ConcurrentDictionary<string, object> m_fields = new ConcurrentDictionary<string, object>();
         private readonly List<Dictionary<string, object>> m_slots = new List<Dictionary<string, object>>();
         private readonly Dictionary<string, (string Text, IntPtr Buffer)> m_texts = new Dictionary<string, (string, IntPtr)>();
 
@@ -179,7 +179,7 @@ namespace HostStandIn
         {
             foreach ((string _, IntPtr buffer) in m_texts.Values)
                 Marshal.FreeHGlobal(buffer);
-            Marshal.FreeHGlobal(Block);
+            unsafe { NativeMemory.Free((void*)Block); }
         }
 
         private static T Convert<T>(object value)
@@ -215,8 +215,8 @@ namespace HostStandIn
         /// <summary>Creates a native object of the class, with the given number of slots.</summary>
         public static IntPtr Create(string nativeClass, int slots = 0)
         {
-            IntPtr block = Marshal.AllocHGlobal(BlockSize);
-            Marshal.Copy(new byte[BlockSize], 0, block, BlockSize);
+            IntPtr block;
+            unsafe { block = (IntPtr)NativeMemory.AllocZeroed(BlockSize); }
             NativeObject created = new NativeObject(nativeClass, block);
             created.AddSlots(slots);
             s_objects[block] = created;
