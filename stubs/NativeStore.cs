@@ -155,13 +155,16 @@ namespace HostStandIn
         {
             if (text == null)
                 return null;
-            if (m_texts.TryGetValue(key, out var kept) && kept.Text == text)
-                return (char*)kept.Buffer;
-            if (kept.Buffer != IntPtr.Zero)
-                Marshal.FreeHGlobal(kept.Buffer);
-            IntPtr buffer = Marshal.StringToHGlobalUni(text);
-            m_texts[key] = (text, buffer);
-            return (char*)buffer;
+            lock (m_texts)
+            {
+                if (m_texts.TryGetValue(key, out var kept) && kept.Text == text)
+                    return (char*)kept.Buffer;
+                if (kept.Buffer != IntPtr.Zero)
+                    Marshal.FreeHGlobal(kept.Buffer);
+                IntPtr buffer = Marshal.StringToHGlobalUni(text);
+                m_texts[key] = (text, buffer);
+                return (char*)buffer;
+            }
         }
 
         /// <summary>Copies the source's fields; its slots and lists stay its own.</summary>
