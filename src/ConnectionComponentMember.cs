@@ -178,10 +178,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         int System.Collections.IList.Add(Object value)
         {
-            this.Add((ConnectionComponentMember)value);
-            // Returns the count after adding, not the index of the new element as IList usually
-            // does.
-            return this.Count;
+            return this.Add((ConnectionComponentMember)value);
         }
 
         bool System.Collections.IList.Contains(Object value)

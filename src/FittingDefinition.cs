@@ -158,7 +158,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		}
 
 		/// <summary>
-		/// Unlike SetProfile, this leaves the caller's auto-delete setting unchanged.
+		/// As in SetProfile, the native definition owns the profile after the set; auto-delete is turned off.
 		/// </summary>
 		public unsafe void SetProfileEnd(Profile profile, int index)
 		{
@@ -169,6 +169,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 					throw new ArgumentNullException("profile");
 				}
 				Interop.Check(GetImpObj()->ProfileEnd_set((AecGeProfile*)profile.UnmanagedObject.ToPointer(), index));
+				Interop.SetAutoDelete(profile, autoDelete: false);
 				GC.KeepAlive(this);
 				return;
 			}

@@ -37,6 +37,7 @@ public class MemberTests
         Profile start = NewProfile(), end = NewProfile();
         target.SetProfile(start, 1);
         target.SetProfileEnd(end, 1);
+        Assert.False(end.AutoDelete);
         target.SetProfileRotation(0.1, 1);
         target.SetProfileOffset(0.2, 1);
         target.SetProfileRotationEnd(0.3, 1);
@@ -281,7 +282,7 @@ public class MemberTests
     {
         IList members = Host.New<Member>("AecbDbBuildingServiceMember").ConnectionComponentMembers;
         var item = Host.New<ConnectionComponentMember>("AecbConnectionComponentMember", autoDelete: true);
-        members.Add(item);
+        Assert.Equal(0, members.Add(item));
         Assert.False(item.AutoDelete);
         Assert.Null(item.BaseCurves);
         foreach (Action call in new Action[]
