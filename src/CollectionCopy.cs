@@ -4,8 +4,7 @@ using System.Collections;
 namespace Autodesk.Aec.Building.DatabaseServices
 {
     /// <summary>
-    /// ICollection.CopyTo for the wrapper collections, with the checks that
-    /// ConnectionComponentMemberCollection makes.
+    /// ICollection.CopyTo for the wrapper collections.
     /// </summary>
     internal static class CollectionCopy
     {

@@ -119,28 +119,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
           System.Array array,
           int index)
         {
-            if (array == null)
-            {
-                throw new System.ArgumentNullException("array");
-            }
-            if (index < 0)
-            {
-                throw new System.ArgumentOutOfRangeException("index");
-            }
-            // Needs a one-dimensional array with room for all elements from index on; an empty
-            // collection still needs index to be inside the array.
-            if (array.Rank == 1 && index < array.Length && (this.Count + index) <= array.Length)
-            {
-                for (int i = 0; i < this.Count; i++)
-                {
-                    ((System.Collections.IList)array)[i + index] = this[i];
-                }
-                GC.KeepAlive(this);
-            }
-            else
-            {
-                throw new ArgumentException("Error in array bounds");
-            }
+            CollectionCopy.CopyTo(this, array, index);
+            GC.KeepAlive(this);
         }
 
         object System.Collections.ICollection.SyncRoot
