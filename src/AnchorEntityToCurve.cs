@@ -51,11 +51,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         [Category("Location"), UnitType(UnitType.Distance)]
         public unsafe double CurveThickness { get => AecbDbAnchorEntToCurve_getCurveThickness(GetImpObj()); }
 
-        /// <summary>
-        /// Tagged as an area unit, unlike thickness, which changes how property tools display the
-        /// width.
-        /// </summary>
-        [Category("Location"), UnitType(UnitType.Area)]
+        [Category("Location"), UnitType(UnitType.Distance)]
         public unsafe double CurveWidth { get => AecbDbAnchorEntToCurve_getCurveWidth(GetImpObj()); }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         [Category("Dimensions"), UnitType(UnitType.Distance)]
         public unsafe double CurveThickness { get => AecbDbAnchorFittingToCurve_getCurveThickness(GetImpObj()); }
 
-        [Category("Dimensions"), UnitType(UnitType.Area)]
+        [Category("Dimensions"), UnitType(UnitType.Distance)]
         public unsafe double CurveWidth { get => AecbDbAnchorFittingToCurve_getCurveWidth(GetImpObj()); }
 
         /// <summary>

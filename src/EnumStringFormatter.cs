@@ -32,6 +32,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public virtual string Format(string formatString, object argToBeFormatted, IFormatProvider provider)
 		{
+			if (argToBeFormatted == null)
+				return string.Empty;
 			// When formatString is null, the cat branches are skipped and the fallbacks below
 			// handle the value.
 			if (formatString != null)

@@ -202,15 +202,12 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
         }
 
-        /// <summary>
-        /// Only the index is checked; the native removal status is not passed to Interop.Check.
-        /// </summary>
         public unsafe void RemoveAt(int index)
         {
             int num = Count;
             if (index >= 0 && index < num)
             {
-                Module1.bei(m_pPartBase.GetImpObj(), index);
+                Interop.Check((int)Module1.bei(m_pPartBase.GetImpObj(), index));
                 GC.KeepAlive(this);
                 return;
             }

@@ -203,16 +203,12 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
         }
 
-        /// <summary>
-        /// The native removal status is not passed to Interop.Check, so only the bounds check can
-        /// throw.
-        /// </summary>
         public unsafe void RemoveAt(int index)
         {
             int num = Count;
             if (index >= 0 && index < num)
             {
-                Module1.bgf(m_pPartBase.GetImpObj(), index);
+                Interop.Check((int)Module1.bgf(m_pPartBase.GetImpObj(), index));
                 GC.KeepAlive(this);
                 return;
             }

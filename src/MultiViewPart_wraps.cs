@@ -32,10 +32,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		public unsafe void ConvertFrom(MultiViewPartBase multiviewPartBase)
 		{
 			ImpObjType* impObjThis = this.GetImpObj();
-			// Only this wrapper is kept alive after the call, so the argument must stay referenced
-			// by the caller until the call returns.
 			AecbDbMvPartBase* impObjMultiviewPartBase = multiviewPartBase.GetImpObj();
 			Interop.Check(acdbMvPartConvertFrom(impObjThis, impObjMultiviewPartBase));
+			GC.KeepAlive(multiviewPartBase);
 			GC.KeepAlive(this);
 		}
 	}

@@ -24,8 +24,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         }
 
         /// <summary>
-        /// Copies from the given part's native object; the source must be non-null and still alive
-        /// during the call.
+        /// Copies from the given part's native object; the source must be non-null.
         /// </summary>
         public unsafe void ConvertFrom(MultiViewPartBase multiviewPartBase)
         {
@@ -34,6 +33,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             // a symbol.
             AecbDbMvPartBase* sourceImpObj = multiviewPartBase.GetImpObj();
             Interop.Check((int)Module1.bbc(impObj, sourceImpObj));
+            GC.KeepAlive(multiviewPartBase);
             GC.KeepAlive(this);
         }
 

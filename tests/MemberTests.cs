@@ -36,14 +36,14 @@ public class MemberTests
     {
         Profile start = NewProfile(), end = NewProfile();
         target.SetProfile(start, 1);
-        target.SetProfileEnd(end, 1);
+        target.SetProfileEnd(end, 0);
         Assert.False(end.AutoDelete);
         target.SetProfileRotation(0.1, 1);
         target.SetProfileOffset(0.2, 1);
         target.SetProfileRotationEnd(0.3, 1);
         target.SetProfileOffsetEnd(0.4, 1);
-        Assert.Equal((start.UnmanagedObject, end.UnmanagedObject, false), ((IntPtr)target.Profile(1).UnmanagedObject, (IntPtr)target.ProfileEnd(1).UnmanagedObject, start.AutoDelete));
-        Assert.Equal((null, null), ((Profile)target.Profile(0), (Profile)target.ProfileEnd(0)));
+        Assert.Equal((start.UnmanagedObject, end.UnmanagedObject, false), ((IntPtr)target.Profile(1).UnmanagedObject, (IntPtr)target.ProfileEnd(0).UnmanagedObject, start.AutoDelete));
+        Assert.Equal((null, null), ((Profile)target.Profile(0), (Profile)target.ProfileEnd(1)));
         Assert.Equal((0.1, 0.2, 0.3, 0.4), ((double)target.ProfileRotation(1), (double)target.ProfileOffset(1), (double)target.ProfileRotationEnd(1), (double)target.ProfileOffsetEnd(1)));
     }
 

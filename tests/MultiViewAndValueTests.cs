@@ -337,6 +337,7 @@ public class MultiViewAndValueTests
         Assert.Equal("3#50", formatter.Format("F2", 3.5, numbers));
         Assert.Null(formatter.Format("cat", 5, formatter));
         Assert.Equal("text", formatter.Format("x", new StringBuilder("text"), formatter));
+        Assert.Equal("|", string.Format(formatter, "{0:x}|{0:cat}", (object)null));
     }
 
     [Fact]

@@ -848,9 +848,7 @@ namespace Autodesk.Aec.Building.ApplicationServices
       }
       set
       {
-        // The value returned by bwl is not given to Interop.Check, so this setter raises no
-        // managed exception from a native status.
-        Module1.bwl(GetImpObj(), value);
+        Autodesk.AutoCAD.Runtime.Interop.Check((int)Module1.bwl(GetImpObj(), value));
         GC.KeepAlive(this);
       }
     }
