@@ -275,11 +275,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				// Native bool is normalised to 0 or 1 before conversion, so any nonzero native
-				// value reads as true.
-				int result = ((!Module1.bta(GetImpObj())) ? 0 : 1);
+				bool result = Module1.bta(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -297,9 +295,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = ((!Module1.bsy(GetImpObj())) ? 0 : 1);
+				bool result = Module1.bsy(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -621,8 +619,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 	{
 		internal unsafe global::AecbDictSchematicSystemDef* GetImpObj()
 		{
-			nint unmanagedObject = base.UnmanagedObject;
-			void* result = unmanagedObject.ToPointer();
+			void* result = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return (global::AecbDictSchematicSystemDef*)result;
 		}
@@ -674,9 +671,9 @@ internal class LayerKeyOverrideCollectionEnumerator : IEnumerator
 	{
 		m_i++;
 		// Example: with Count 2, calls yield indexes 0 and 1 and the third call returns false.
-		int result = ((m_i >= m_col.Count) ? 0 : 1);
+		bool result = m_i < m_col.Count;
 		GC.KeepAlive(this);
-		return (byte)result != 0;
+		return result;
 	}
 
 	public virtual void Reset()
@@ -696,8 +693,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
 		internal unsafe new global::AecbDbTagsDef* GetImpObj()
 		{
-			nint unmanagedObject = base.UnmanagedObject;
-			void* result = unmanagedObject.ToPointer();
+			void* result = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return (global::AecbDbTagsDef*)result;
 		}
@@ -927,8 +923,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 	{
 		internal unsafe global::AecbTagReference* GetImpObj()
 		{
-			nint unmanagedObject = base.UnmanagedObject;
-			void* result = unmanagedObject.ToPointer();
+			void* result = base.UnmanagedObject.ToPointer();
 			GC.KeepAlive(this);
 			return (global::AecbTagReference*)result;
 		}
@@ -990,9 +985,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = ((!Module1.buh(GetImpObj())) ? 0 : 1);
+				bool result = Module1.buh(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -1010,9 +1005,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = ((!Module1.buf(GetImpObj())) ? 0 : 1);
+				bool result = Module1.buf(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -1028,9 +1023,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = ((!Module1.bub(GetImpObj())) ? 0 : 1);
+				bool result = Module1.bub(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -1046,9 +1041,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				int result = ((!Module1.btz(GetImpObj())) ? 0 : 1);
+				bool result = Module1.btz(GetImpObj());
 				GC.KeepAlive(this);
-				return (byte)result != 0;
+				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -1096,9 +1091,9 @@ internal class TagReferenceCollectionEnumerator : IEnumerator
 	public virtual bool MoveNext()
 	{
 		m_i++;
-		int result = ((m_i >= m_col.Count) ? 0 : 1);
+		bool result = m_i < m_col.Count;
 		GC.KeepAlive(this);
-		return (byte)result != 0;
+		return result;
 	}
 
 	public virtual void Reset()

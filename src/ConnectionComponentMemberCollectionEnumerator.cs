@@ -54,7 +54,7 @@ internal class ConnectionComponentMemberCollectionEnumerator : IEnumerator {
 		m_i = m_i+1;
 		bool ret = m_i < m_col.Count;
 		GC.KeepAlive(this);
-		return (ret ? 1 : 0)!=0;
+		return ret;
 	}
 
 	/// <summary>

@@ -22,7 +22,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		/// wrappers.
 		/// </summary>
 		internal unsafe ImpObjType*GetImpObj()
-		{ unsafe { IntPtr ptr = this.UnmanagedObject; void* voidptr = ptr.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)voidptr; } }
+		{ void* result = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)result; }
 
 		protected internal DictionaryMultiViewPartStyle(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{}

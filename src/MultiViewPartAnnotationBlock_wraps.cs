@@ -22,7 +22,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		/// mid-call.
 		/// </summary>
 		internal unsafe ImpObjType*GetImpObj()
-		{ unsafe { IntPtr ptr = this.UnmanagedObject; void* voidptr = ptr.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)voidptr; } }
+		{ void* result = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)result; }
 
 		/// <summary>
 		/// autoDelete is passed to ImpObject, which decides whether disposing this wrapper also

@@ -65,18 +65,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             Point3dCollection point3dCollection = new Point3dCollection();
             AecbDbMvPartBase* impObj = GetImpObj();
-            IntPtr intPtr;
-            AecbGeFPoint3dArr* pointArray;
-            // A freshly constructed collection is never null, so the null branch is not taken.
-            if (point3dCollection != null)
-            {
-                intPtr = ((DisposableWrapper)point3dCollection).UnmanagedObject;
-                pointArray = (AecbGeFPoint3dArr*)(void*)intPtr;
-            }
-            else
-            {
-                pointArray = null;
-            }
+            AecbGeFPoint3dArr* pointArray = (AecbGeFPoint3dArr*)(void*)point3dCollection.UnmanagedObject;
             // Interop.Check turns a failing native status into an exception, so a partly filled
             // collection is never returned.
             Interop.Check((int)Module1.bbz(impObj, pointArray));
@@ -90,17 +79,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.bby(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
+                bool result = Module1.bby(GetImpObj());
                 GC.KeepAlive(this);
-                return (byte)num != 0;
+                return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

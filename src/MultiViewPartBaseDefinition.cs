@@ -40,18 +40,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             ObjectIdCollection objectIdCollection = new ObjectIdCollection();
             AecbDbMvPartBaseDef* impObj = GetImpObj();
-            IntPtr intPtr;
-            AecbDbObjectIdArray* idArray;
-            // A newly constructed collection is never null, so the null branch is not taken.
-            if (objectIdCollection != null)
-            {
-                intPtr = ((DisposableWrapper)objectIdCollection).UnmanagedObject;
-                idArray = (AecbDbObjectIdArray*)(void*)intPtr;
-            }
-            else
-            {
-                idArray = null;
-            }
+            AecbDbObjectIdArray* idArray = (AecbDbObjectIdArray*)(void*)objectIdCollection.UnmanagedObject;
             // The managed direction is passed straight through without conversion.
             Interop.Check((int)Module1.bch(impObj, viewDirectionType, idArray));
             GC.KeepAlive(this);
@@ -65,17 +54,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             ObjectIdCollection objectIdCollection = new ObjectIdCollection();
             AecbDbMvPartBaseDef* impObj = GetImpObj();
-            IntPtr intPtr;
-            AecbDbObjectIdArray* idArray;
-            if (objectIdCollection != null)
-            {
-                intPtr = ((DisposableWrapper)objectIdCollection).UnmanagedObject;
-                idArray = (AecbDbObjectIdArray*)(void*)intPtr;
-            }
-            else
-            {
-                idArray = null;
-            }
+            AecbDbObjectIdArray* idArray = (AecbDbObjectIdArray*)(void*)objectIdCollection.UnmanagedObject;
             Interop.Check((int)Module1.bcg(impObj, idArray));
             GC.KeepAlive(this);
             return objectIdCollection;

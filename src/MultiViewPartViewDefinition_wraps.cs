@@ -21,7 +21,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		/// Pointer accessor, keeping the wrapper alive until the pointer is taken.
 		/// </summary>
 		internal unsafe ImpObjType*GetImpObj()
-		{ unsafe { IntPtr ptr = this.UnmanagedObject; void* voidptr = ptr.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)voidptr; } }
+		{ void* result = UnmanagedObject.ToPointer(); GC.KeepAlive(this); return (ImpObjType*)result; }
 
 		protected internal MultiViewPartViewDefinition(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
 		{}

@@ -43,17 +43,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.bax(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
+                bool result = Module1.bax(GetImpObj());
                 GC.KeepAlive(this);
-                return (byte)num != 0;
+                return result;
             }
         }
 
@@ -81,17 +73,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.bat(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
+                bool result = Module1.bat(GetImpObj());
                 GC.KeepAlive(this);
-                return (byte)num != 0;
+                return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

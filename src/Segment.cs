@@ -779,18 +779,14 @@ return global::Module1.biz(GetImpObj());
 
 		public bool Contains(LayoutCurveNode item)
 		{
-			System.Boolean methodResult = true;
-
-			return methodResult = (IndexOf (item) != -1);
+			return IndexOf (item) != -1;
 		}
 
 		bool IList.Contains(Object value)
 		{
-			System.Boolean methodResult = true;
-
 			LayoutCurveNode item = (LayoutCurveNode)value;
 
-			return methodResult = (IndexOf (item) != -1);
+			return IndexOf (item) != -1;
 		}
 
 		public int IndexOf(LayoutCurveNode item)
