@@ -429,7 +429,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
 		public void CopyTo(LayerKeyOverride[] array, int start)
 		{
-			((ICollection)this).CopyTo((Array)array, start);
+			((ICollection)this).CopyTo(array, start);
 		}
 
 		void ICollection.CopyTo(Array array, int index)
@@ -542,11 +542,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			throw new InvalidOperationException();
 		}
 
-		object IList.this[int A_0]
+		object IList.this[int index]
 		{
 			get
 			{
-				return this[A_0];
+				return this[index];
 			}
 			set
 			{
@@ -720,14 +720,14 @@ namespace Autodesk.Aec.Building.DatabaseServices
 	{
 		private TagsDefinition m_pDefinition;
 
-		internal TagReferenceCollection(TagsDefinition pPartBase)
+		internal TagReferenceCollection(TagsDefinition pDefinition)
 		{
-			m_pDefinition = pPartBase;
+			m_pDefinition = pDefinition;
 		}
 
 		public void CopyTo(TagReference[] array, int start)
 		{
-			((ICollection)this).CopyTo((Array)array, start);
+			((ICollection)this).CopyTo(array, start);
 		}
 
 		void ICollection.CopyTo(Array array, int index)
@@ -773,8 +773,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
 		public unsafe int Add(TagReference item)
 		{
 			global::AecbDbTagsDef* impObj = m_pDefinition.GetImpObj();
-			global::AecbTagReference* impObj2 = item.GetImpObj();
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.but(impObj, impObj2));
+			global::AecbTagReference* itemImpObj = item.GetImpObj();
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.but(impObj, itemImpObj));
 			// Native definition takes ownership of the added reference, so the managed wrapper
 			// must not delete it on dispose or finalization.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(item, false);
@@ -835,11 +835,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			Remove((TagReference)value);
 		}
 
-		object IList.this[int A_0]
+		object IList.this[int index]
 		{
 			get
 			{
-				return this[A_0];
+				return this[index];
 			}
 			set
 			{

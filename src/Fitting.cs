@@ -64,7 +64,7 @@ public class Fitting : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bpg(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bpg(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}

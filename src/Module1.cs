@@ -43,11 +43,11 @@ internal partial class Module1
             // path is taken.
             if (bSameBuffer)
             {
-                MoveIntBuffer((void*)pDest, (ulong)nBufLen * 4ul, (void*)pSource, (ulong)nCount * 4ul);
+                MoveIntBuffer(pDest, (ulong)nBufLen * 4ul, pSource, (ulong)nCount * 4ul);
             }
             else
             {
-                afm((void*)pDest, (ulong)nBufLen * 4ul, (void*)pSource, (ulong)nCount * 4ul);
+                afm(pDest, (ulong)nBufLen * 4ul, pSource, (ulong)nCount * 4ul);
             }
         }
     }
@@ -89,11 +89,11 @@ internal partial class Module1
         {
             if (bSameBuffer)
             {
-                MovePointBuffer((void*)pDest, (ulong)nBufLen * 24ul, (void*)pSource, (ulong)nCount * 24ul);
+                MovePointBuffer(pDest, (ulong)nBufLen * 24ul, pSource, (ulong)nCount * 24ul);
             }
             else
             {
-                agt((void*)pDest, (ulong)nBufLen * 24ul, (void*)pSource, (ulong)nCount * 24ul);
+                agt(pDest, (ulong)nBufLen * 24ul, pSource, (ulong)nCount * 24ul);
             }
         }
     }
@@ -181,11 +181,11 @@ internal partial class Module1
         {
             if (bSameBuffer)
             {
-                MoveDoubleBuffer((void*)pDest, (ulong)nBufLen * 8ul, (void*)pSource, (ulong)nCount * 8ul);
+                MoveDoubleBuffer(pDest, (ulong)nBufLen * 8ul, pSource, (ulong)nCount * 8ul);
             }
             else
             {
-                ahc((void*)pDest, (ulong)nBufLen * 8ul, (void*)pSource, (ulong)nCount * 8ul);
+                ahc(pDest, (ulong)nBufLen * 8ul, pSource, (ulong)nCount * 8ul);
             }
         }
     }
@@ -209,11 +209,11 @@ internal partial class Module1
         {
             if (bSameBuffer)
             {
-                MovePointerBuffer((void*)pDest, (ulong)nBufLen * 8ul, (void*)pSource, (ulong)nCount * 8ul);
+                MovePointerBuffer(pDest, (ulong)nBufLen * 8ul, pSource, (ulong)nCount * 8ul);
             }
             else
             {
-                ahu((void*)pDest, (ulong)nBufLen * 8ul, (void*)pSource, (ulong)nCount * 8ul);
+                ahu(pDest, (ulong)nBufLen * 8ul, pSource, (ulong)nCount * 8ul);
             }
         }
     }
@@ -611,7 +611,7 @@ internal partial class Module1
     {
         // The boxed int only gives KeepAlive an argument; the callback does no other work and
         // always returns 0.
-        System.GC.KeepAlive((object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
 

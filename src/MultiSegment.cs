@@ -63,15 +63,15 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 			unsafe
 			{
 			// A segment without a start profile yields null instead of an exception.
-			AecGeProfile* __unmarshalResult = Module1.boc(GetImpObj(), (int)index);
-			if(__unmarshalResult != null)
+			AecGeProfile* ptr = Module1.boc(GetImpObj(), index);
+			if(ptr != null)
 			{
-				IntPtr __newObj = new IntPtr(__unmarshalResult);
+				IntPtr unmanagedPointer = new IntPtr(ptr);
 				// autoDelete false: the returned wrapper never frees the profile, because it stays
 				// owned by this segment.
-				Autodesk.Aec.Geometry.Profile __result = Autodesk.Aec.Geometry.Profile.Create(__newObj, false);
+				Autodesk.Aec.Geometry.Profile result = Autodesk.Aec.Geometry.Profile.Create(unmanagedPointer, false);
 				GC.KeepAlive(this);
-				return __result;
+				return result;
 			}
 			else
 			{
@@ -92,7 +92,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 			{
 			// A null profile is passed on as a null native pointer; whether that clears the
 			// profile is decided natively.
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bob(GetImpObj(), (AecGeProfile*)((profile==null) ? IntPtr.Zero : profile.UnmanagedObject).ToPointer(), (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bob(GetImpObj(), (AecGeProfile*)((profile==null) ? IntPtr.Zero : profile.UnmanagedObject).ToPointer(), index));
 			// Once Check succeeds the segment owns the native profile, so the managed wrapper must
 			// no longer delete it; if Check throws, the caller keeps ownership.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(profile, false);
@@ -115,7 +115,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			double ret = Module1.bnz(GetImpObj(), (int)index);
+			double ret = Module1.bnz(GetImpObj(), index);
 			GC.KeepAlive(this);
 			return ret;
 			}
@@ -130,7 +130,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bny(GetImpObj(), (double)value, (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bny(GetImpObj(), value, index));
 			}
 			GC.KeepAlive(this);
 		}
@@ -148,7 +148,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			double ret = Module1.bnx(GetImpObj(), (int)index);
+			double ret = Module1.bnx(GetImpObj(), index);
 			GC.KeepAlive(this);
 			return ret;
 			}
@@ -163,7 +163,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnw(GetImpObj(), (double)value, (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnw(GetImpObj(), value, index));
 			}
 			GC.KeepAlive(this);
 		}
@@ -182,13 +182,13 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 			unsafe
 			{
 			// A segment without an end profile yields null instead of an exception.
-			if(Module1.bnv(GetImpObj(), (int)index) != null)
+			if(Module1.bnv(GetImpObj(), index) != null)
 			{
-				IntPtr __newObj = new IntPtr(Module1.bnv(GetImpObj(), (int)index));
+				IntPtr unmanagedPointer = new IntPtr(Module1.bnv(GetImpObj(), index));
 				// Not owned by the wrapper, for the same reason as the start profile.
-				Autodesk.Aec.Geometry.Profile __result = Autodesk.Aec.Geometry.Profile.Create(__newObj, false);
+				Autodesk.Aec.Geometry.Profile result = Autodesk.Aec.Geometry.Profile.Create(unmanagedPointer, false);
 				GC.KeepAlive(this);
-				return __result;
+				return result;
 			}
 			else
 			{
@@ -207,7 +207,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnu(GetImpObj(), (AecGeProfile*)((profile==null) ? IntPtr.Zero : profile.UnmanagedObject).ToPointer(), (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnu(GetImpObj(), (AecGeProfile*)((profile==null) ? IntPtr.Zero : profile.UnmanagedObject).ToPointer(), index));
 			// Ownership passes to the segment in the same way as in SetProfile.
 			Autodesk.AutoCAD.Runtime.Interop.SetAutoDelete(profile, false);
 			}
@@ -227,7 +227,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			double ret = Module1.bns(GetImpObj(), (int)index);
+			double ret = Module1.bns(GetImpObj(), index);
 			GC.KeepAlive(this);
 			return ret;
 			}
@@ -242,7 +242,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnr(GetImpObj(), (double)value, (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnr(GetImpObj(), value, index));
 			}
 			GC.KeepAlive(this);
 		}
@@ -260,7 +260,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			double ret = Module1.bnq(GetImpObj(), (int)index);
+			double ret = Module1.bnq(GetImpObj(), index);
 			GC.KeepAlive(this);
 			return ret;
 			}
@@ -275,7 +275,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnp(GetImpObj(), (double)value, (int)index));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnp(GetImpObj(), value, index));
 			}
 			GC.KeepAlive(this);
 		}
@@ -317,7 +317,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnl(GetImpObj(), (double)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnl(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -354,7 +354,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnh(GetImpObj(), (double)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnh(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -385,7 +385,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 		// No managed range check here; an invalid index is reported only through the native status
 		// that Check raises.
-		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bng(GetImpObj(), (int)index));
+		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bng(GetImpObj(), index));
 		}
 		GC.KeepAlive(this);
 	}
@@ -440,7 +440,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnb(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bnb(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -472,7 +472,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmv(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmv(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -504,7 +504,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmt(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmt(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -536,7 +536,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmr(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmr(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -568,7 +568,7 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmp(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.bmp(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}

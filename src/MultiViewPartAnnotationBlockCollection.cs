@@ -15,7 +15,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         public void CopyTo(MultiViewPartAnnotationBlock[] array, int start)
         {
-            ((ICollection)this).CopyTo((Array)array, start);
+            ((ICollection)this).CopyTo(array, start);
         }
 
         void ICollection.CopyTo(Array array, int index)
@@ -180,8 +180,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
             {
                 // Bounds are checked against the live native count; an index outside 0..Count-1
                 // throws ArgumentOutOfRangeException.
-                int num = Count;
-                if (index >= 0 && index < num)
+                int count = Count;
+                if (index >= 0 && index < count)
                 {
                     AecbMvPartAnnotationBlock* ptr = Module1.bdl(m_pPartBase.GetImpObj(), index);
                     MultiViewPartAnnotationBlock result;
@@ -209,8 +209,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe void RemoveAt(int index)
         {
-            int num = Count;
-            if (index >= 0 && index < num)
+            int count = Count;
+            if (index >= 0 && index < count)
             {
                 Interop.Check((int)Module1.bdj(m_pPartBase.GetImpObj(), index));
                 GC.KeepAlive(this);

@@ -15,7 +15,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         public void CopyTo(MultiViewPartConnector[] array, int start)
         {
-            ((ICollection)this).CopyTo((Array)array, start);
+            ((ICollection)this).CopyTo(array, start);
         }
 
         void ICollection.CopyTo(Array array, int index)
@@ -179,8 +179,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
             {
                 // An index outside 0..Count-1 throws; a null native result for a valid index
                 // returns null.
-                int num = Count;
-                if (index >= 0 && index < num)
+                int count = Count;
+                if (index >= 0 && index < count)
                 {
                     AecbMvPartConnector* ptr = Module1.bel(m_pPartBase.GetImpObj(), index);
                     MultiViewPartConnector result;
@@ -204,8 +204,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         public unsafe void RemoveAt(int index)
         {
-            int num = Count;
-            if (index >= 0 && index < num)
+            int count = Count;
+            if (index >= 0 && index < count)
             {
                 Interop.Check((int)Module1.bei(m_pPartBase.GetImpObj(), index));
                 GC.KeepAlive(this);

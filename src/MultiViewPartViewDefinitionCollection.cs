@@ -16,7 +16,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         public void CopyTo(MultiViewPartViewDefinition[] array, int start)
         {
-            ((ICollection)this).CopyTo((Array)array, start);
+            ((ICollection)this).CopyTo(array, start);
         }
 
         void ICollection.CopyTo(Array array, int index)
@@ -180,8 +180,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
             {
                 // Indices outside 0..Count-1 throw; a null native pointer for a valid index
                 // returns null.
-                int num = Count;
-                if (index >= 0 && index < num)
+                int count = Count;
+                if (index >= 0 && index < count)
                 {
                     AecbMvPartViewDef* ptr = Module1.bgi(m_pPartBase.GetImpObj(), index);
                     MultiViewPartViewDefinition result;
@@ -205,8 +205,8 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         public unsafe void RemoveAt(int index)
         {
-            int num = Count;
-            if (index >= 0 && index < num)
+            int count = Count;
+            if (index >= 0 && index < count)
             {
                 Interop.Check((int)Module1.bgf(m_pPartBase.GetImpObj(), index));
                 GC.KeepAlive(this);

@@ -20,7 +20,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
 		public void CopyTo(PartCatalogPreference[] array, int start)
 		{
-			((ICollection)this).CopyTo((Array)array, start);
+			((ICollection)this).CopyTo(array, start);
 		}
 
 		void ICollection.CopyTo(Array array, int index)
@@ -125,11 +125,11 @@ namespace Autodesk.Aec.Building.DatabaseServices
 			Remove((PartCatalogPreference)value);
 		}
 
-		object IList.this[int A_0]
+		object IList.this[int index]
 		{
 			get
 			{
-				return this[A_0];
+				return this[index];
 			}
 			set
 			{

@@ -38,7 +38,7 @@ public class ProfileDefinition : Autodesk.Aec.DatabaseServices.ProfileDefinition
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.aye(GetImpObj(), (double)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.aye(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -61,7 +61,7 @@ public class ProfileDefinition : Autodesk.Aec.DatabaseServices.ProfileDefinition
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayc(GetImpObj(), (double)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayc(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}

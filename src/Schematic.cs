@@ -40,7 +40,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		int ret;
 		// No managed bounds check; what happens with an out-of-range index is left entirely to the
 		// native code.
-		if(!Module1.azk(GetImpObj(), (int)index))
+		if(!Module1.azk(GetImpObj(), index))
 		{
 			ret = 0;
 		}
@@ -60,7 +60,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		{
 		// The managed IsoMode value is cast to the native enum, so both enums must keep the same
 		// numeric values.
-		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azh(GetImpObj(), (int)index, (AecbEnums.IsoMode)isoMode));
+		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azh(GetImpObj(), index, (AecbEnums.IsoMode)isoMode));
 		}
 		GC.KeepAlive(this);
 	}
@@ -70,7 +70,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 	unsafe public void SetIsoModeOffAt (int index) {
 		unsafe
 		{
-		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azi(GetImpObj(), (int)index));
+		Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azi(GetImpObj(), index));
 		}
 		GC.KeepAlive(this);
 	}
@@ -102,7 +102,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azf(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.azf(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -134,7 +134,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayz(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayz(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}
@@ -166,7 +166,7 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		set {
 			unsafe
 			{
-			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayx(GetImpObj(), (bool)value));
+			Autodesk.AutoCAD.Runtime.Interop.Check(Module1.ayx(GetImpObj(), value));
 			}
 			GC.KeepAlive(this);
 		}

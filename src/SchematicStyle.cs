@@ -49,9 +49,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             get
             {
-                double num = Module1.baf(GetImpObj());
+                double result = Module1.baf(GetImpObj());
                 GC.KeepAlive(this);
-                return num;
+                return result;
             }
             set
             {

@@ -694,9 +694,9 @@ return global::Module1.biz(GetImpObj());
 
 		#region Constructors
 
-		internal LayoutCurveNodeCollection(LabelCurve pPartBase)
+		internal LayoutCurveNodeCollection(LabelCurve pDefinition)
 		{
-			m_pDefinition = pPartBase;
+			m_pDefinition = pDefinition;
 		}
 
 		#endregion
