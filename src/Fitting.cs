@@ -47,17 +47,9 @@ public class Fitting : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bph(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bph(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]

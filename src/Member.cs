@@ -61,19 +61,11 @@ public class Member : LayoutTool {
 	unsafe public bool SizeLocked {
 		[return: MarshalAs(UnmanagedType.U1)]
 		get {
-			int ret;
 			// The native bool is folded to 0 or 1 and then compared, so the getter returns only
 			// true or false.
-			if(!Module1.axh(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.axh(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
 		set {

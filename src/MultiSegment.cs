@@ -423,17 +423,9 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bnc(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bnc(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -455,17 +447,9 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bmw(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bmw(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -487,17 +471,9 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bmu(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bmu(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -519,17 +495,9 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bms(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bms(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -551,17 +519,9 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.bmq(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.bmq(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]

@@ -37,19 +37,11 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 	unsafe public bool IsIsoModeAt (int index) {
 		unsafe
 		{
-		int ret;
 		// No managed bounds check; what happens with an out-of-range index is left entirely to the
 		// native code.
-		if(!Module1.azk(GetImpObj(), index))
-		{
-			ret = 0;
-		}
-		else
-		{
-			ret = 1;
-		}
+		bool ret = Module1.azk(GetImpObj(), index);
 		GC.KeepAlive(this);
-		return ret!=0;
+		return ret;
 		}
 	}
 	/// <summary>
@@ -85,17 +77,9 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.azg(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.azg(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -117,17 +101,9 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.aza(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.aza(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
@@ -149,17 +125,9 @@ public class Schematic : Autodesk.Aec.Building.DatabaseServices.Member {
 		get {
 			unsafe
 			{
-			int ret;
-			if(!Module1.ayy(GetImpObj()))
-			{
-				ret = 0;
-			}
-			else
-			{
-				ret = 1;
-			}
+			bool ret = Module1.ayy(GetImpObj());
 			GC.KeepAlive(this);
-			return ret!=0;
+			return ret;
 			}
 		}
 		[param: MarshalAs(UnmanagedType.U1)]
