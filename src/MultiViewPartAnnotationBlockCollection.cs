@@ -101,7 +101,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         [return: MarshalAs(UnmanagedType.U1)]
         bool IList.Contains(object value)
         {
-            MultiViewPartAnnotationBlock multiViewPartAnnotationBlock = (MultiViewPartAnnotationBlock)value;
+            _ = (MultiViewPartAnnotationBlock)value;
             throw new InvalidOperationException();
         }
 
@@ -112,7 +112,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         int IList.IndexOf(object value)
         {
-            MultiViewPartAnnotationBlock multiViewPartAnnotationBlock = (MultiViewPartAnnotationBlock)value;
+            _ = (MultiViewPartAnnotationBlock)value;
             throw new InvalidOperationException();
         }
 
@@ -123,7 +123,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         void IList.Insert(int index, object value)
         {
-            MultiViewPartAnnotationBlock multiViewPartAnnotationBlock = (MultiViewPartAnnotationBlock)value;
+            _ = (MultiViewPartAnnotationBlock)value;
             throw new InvalidOperationException();
         }
 
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
             set
             {
-                MultiViewPartAnnotationBlock multiViewPartAnnotationBlock = (MultiViewPartAnnotationBlock)value;
+                _ = (MultiViewPartAnnotationBlock)value;
                 throw new InvalidOperationException();
             }
         }
@@ -184,17 +184,15 @@ namespace Autodesk.Aec.Building.DatabaseServices
                 if (index >= 0 && index < count)
                 {
                     AecbMvPartAnnotationBlock* ptr = Module1.bdl(m_pPartBase.GetImpObj(), index);
-                    MultiViewPartAnnotationBlock result;
                     // A null native pointer for a valid index gives null rather than an exception.
                     if (ptr != null)
                     {
-                        result = new MultiViewPartAnnotationBlock((IntPtr)ptr, false);
+                        MultiViewPartAnnotationBlock result = new MultiViewPartAnnotationBlock((IntPtr)ptr, false);
                         GC.KeepAlive(this);
                         return result;
                     }
                     GC.KeepAlive(this);
-                    result = null;
-                    return result;
+                    return null;
                 }
                 throw new ArgumentOutOfRangeException("index");
             }

@@ -95,7 +95,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         [return: MarshalAs(UnmanagedType.U1)]
         bool IList.Contains(object value)
         {
-            MultiViewPartConnector multiViewPartConnector = (MultiViewPartConnector)value;
+            _ = (MultiViewPartConnector)value;
             throw new InvalidOperationException();
         }
 
@@ -106,7 +106,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         int IList.IndexOf(object value)
         {
-            MultiViewPartConnector multiViewPartConnector = (MultiViewPartConnector)value;
+            _ = (MultiViewPartConnector)value;
             throw new InvalidOperationException();
         }
 
@@ -147,7 +147,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
             set
             {
-                MultiViewPartConnector multiViewPartConnector = (MultiViewPartConnector)value;
+                _ = (MultiViewPartConnector)value;
                 throw new InvalidOperationException();
             }
         }
@@ -183,16 +183,14 @@ namespace Autodesk.Aec.Building.DatabaseServices
                 if (index >= 0 && index < count)
                 {
                     AecbMvPartConnector* ptr = Module1.bel(m_pPartBase.GetImpObj(), index);
-                    MultiViewPartConnector result;
                     if (ptr != null)
                     {
-                        result = new MultiViewPartConnector((IntPtr)ptr, false);
+                        MultiViewPartConnector result = new MultiViewPartConnector((IntPtr)ptr, false);
                         GC.KeepAlive(this);
                         return result;
                     }
                     GC.KeepAlive(this);
-                    result = null;
-                    return result;
+                    return null;
                 }
                 throw new ArgumentOutOfRangeException("index");
             }

@@ -96,7 +96,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         [return: MarshalAs(UnmanagedType.U1)]
         bool IList.Contains(object value)
         {
-            MultiViewPartViewDefinition multiViewPartViewDefinition = (MultiViewPartViewDefinition)value;
+            _ = (MultiViewPartViewDefinition)value;
             throw new InvalidOperationException();
         }
 
@@ -107,7 +107,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
 
         int IList.IndexOf(object value)
         {
-            MultiViewPartViewDefinition multiViewPartViewDefinition = (MultiViewPartViewDefinition)value;
+            _ = (MultiViewPartViewDefinition)value;
             throw new InvalidOperationException();
         }
 
@@ -148,7 +148,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
             set
             {
-                MultiViewPartViewDefinition multiViewPartViewDefinition = (MultiViewPartViewDefinition)value;
+                _ = (MultiViewPartViewDefinition)value;
                 throw new InvalidOperationException();
             }
         }
@@ -184,16 +184,14 @@ namespace Autodesk.Aec.Building.DatabaseServices
                 if (index >= 0 && index < count)
                 {
                     AecbMvPartViewDef* ptr = Module1.bgi(m_pPartBase.GetImpObj(), index);
-                    MultiViewPartViewDefinition result;
                     if (ptr != null)
                     {
-                        result = new MultiViewPartViewDefinition((IntPtr)ptr, false);
+                        MultiViewPartViewDefinition result = new MultiViewPartViewDefinition((IntPtr)ptr, false);
                         GC.KeepAlive(this);
                         return result;
                     }
                     GC.KeepAlive(this);
-                    result = null;
-                    return result;
+                    return null;
                 }
                 throw new ArgumentOutOfRangeException("index");
             }
