@@ -16,8 +16,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             // KeepAlive here only covers reading the pointer; callers still need to keep the
             // wrapper alive while they use it.
-            IntPtr unmanagedObject = base.UnmanagedObject;
-            void* result = (void*)unmanagedObject;
+            void* result = base.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecbDictSchematicStyle*)result;
         }

@@ -16,8 +16,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             // KeepAlive covers only this read; callers must keep the wrapper alive while they use
             // the pointer.
-            IntPtr unmanagedObject = base.UnmanagedObject;
-            void* result = (void*)unmanagedObject;
+            void* result = base.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (AecbDictSchematicSymbolStyle*)result;
         }

@@ -811,7 +811,7 @@ internal partial class Module1
                 Cleanup(support, null);
             }
 
-            ThrowModuleLoadException(GetHandleMessage((ep*)support), (System.Exception)null);
+            ThrowModuleLoadException(GetHandleMessage((ep*)support), null);
         }
     }
 
@@ -900,7 +900,7 @@ internal partial class Module1
     {
         // Dropping the count to zero releases the lock object, so every InitializeLock must be
         // paired with one ReleaseLock.
-        afe = afe + -1;
+        afe = afe - 1;
         if (afe == 0)
         {
             avx();
