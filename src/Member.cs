@@ -61,8 +61,6 @@ public class Member : LayoutTool {
 	unsafe public bool SizeLocked {
 		[return: MarshalAs(UnmanagedType.U1)]
 		get {
-			// The native bool is folded to 0 or 1 and then compared, so the getter returns only
-			// true or false.
 			bool ret = Module1.axh(GetImpObj());
 			GC.KeepAlive(this);
 			return ret;
