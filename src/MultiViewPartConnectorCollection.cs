@@ -11,7 +11,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// <summary>
         /// Reads go to the native definition directly, so values always reflect its current state.
         /// </summary>
-        private MultiViewPartBaseDefinition m_pPartBase;
+        private MultiViewPartBaseDefinition m_pDefinition;
 
         public void CopyTo(MultiViewPartConnector[] array, int start)
         {
@@ -58,9 +58,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
         }
 
-        internal MultiViewPartConnectorCollection(MultiViewPartBaseDefinition pPartBase)
+        internal MultiViewPartConnectorCollection(MultiViewPartBaseDefinition pDefinition)
         {
-            m_pPartBase = pPartBase;
+            m_pDefinition = pDefinition;
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe int Add(MultiViewPartConnector item)
         {
-            AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
+            AecbDbMvPartBaseDef* impObj = m_pDefinition.GetImpObj();
             AecbMvPartConnector* itemImpObj = (AecbMvPartConnector*)item.GetImpObj();
             Interop.Check((int)Module1.bek(impObj, itemImpObj));
             Interop.SetAutoDelete(item, false);
@@ -116,7 +116,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe void Insert(int index, MultiViewPartConnector item)
         {
-            AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
+            AecbDbMvPartBaseDef* impObj = m_pDefinition.GetImpObj();
             AecbMvPartConnector* itemImpObj = (AecbMvPartConnector*)item.GetImpObj();
             Interop.Check((int)Module1.bej(impObj, index, itemImpObj));
             // Ownership passes to the native definition only after the insert succeeds.
@@ -162,7 +162,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             get
             {
-                int result = Module1.bem(m_pPartBase.GetImpObj());
+                int result = Module1.bem(m_pDefinition.GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -182,7 +182,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
                 int count = Count;
                 if (index >= 0 && index < count)
                 {
-                    AecbMvPartConnector* ptr = Module1.bel(m_pPartBase.GetImpObj(), index);
+                    AecbMvPartConnector* ptr = Module1.bel(m_pDefinition.GetImpObj(), index);
                     if (ptr != null)
                     {
                         MultiViewPartConnector result = new MultiViewPartConnector((IntPtr)ptr, false);
@@ -205,7 +205,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             int count = Count;
             if (index >= 0 && index < count)
             {
-                Interop.Check((int)Module1.bei(m_pPartBase.GetImpObj(), index));
+                Interop.Check((int)Module1.bei(m_pDefinition.GetImpObj(), index));
                 GC.KeepAlive(this);
                 return;
             }
@@ -217,7 +217,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe void Clear()
         {
-            Interop.Check((int)Module1.beh(m_pPartBase.GetImpObj()));
+            Interop.Check((int)Module1.beh(m_pDefinition.GetImpObj()));
             GC.KeepAlive(this);
         }
     }

@@ -12,7 +12,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// Holds no copies; every call reads the native definition, so results follow its current
         /// state.
         /// </summary>
-        private MultiViewPartBaseDefinition m_pPartBase;
+        private MultiViewPartBaseDefinition m_pDefinition;
 
         public void CopyTo(MultiViewPartViewDefinition[] array, int start)
         {
@@ -59,9 +59,9 @@ namespace Autodesk.Aec.Building.DatabaseServices
             }
         }
 
-        internal MultiViewPartViewDefinitionCollection(MultiViewPartBaseDefinition pPartBase)
+        internal MultiViewPartViewDefinitionCollection(MultiViewPartBaseDefinition pDefinition)
         {
-            m_pPartBase = pPartBase;
+            m_pDefinition = pDefinition;
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe int Add(MultiViewPartViewDefinition item)
         {
-            AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
+            AecbDbMvPartBaseDef* impObj = m_pDefinition.GetImpObj();
             AecbMvPartViewDef* itemImpObj = (AecbMvPartViewDef*)item.GetImpObj();
             Interop.Check((int)Module1.bgh(impObj, itemImpObj));
             Interop.SetAutoDelete(item, false);
@@ -117,7 +117,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe void Insert(int index, MultiViewPartViewDefinition item)
         {
-            AecbDbMvPartBaseDef* impObj = m_pPartBase.GetImpObj();
+            AecbDbMvPartBaseDef* impObj = m_pDefinition.GetImpObj();
             AecbMvPartViewDef* itemImpObj = (AecbMvPartViewDef*)item.GetImpObj();
             Interop.Check((int)Module1.bgg(impObj, index, itemImpObj));
             // Ownership moves only after a successful insert, since Check throws first on failure.
@@ -163,7 +163,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         {
             get
             {
-                int result = Module1.bgj(m_pPartBase.GetImpObj());
+                int result = Module1.bgj(m_pDefinition.GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -183,7 +183,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
                 int count = Count;
                 if (index >= 0 && index < count)
                 {
-                    AecbMvPartViewDef* ptr = Module1.bgi(m_pPartBase.GetImpObj(), index);
+                    AecbMvPartViewDef* ptr = Module1.bgi(m_pDefinition.GetImpObj(), index);
                     if (ptr != null)
                     {
                         MultiViewPartViewDefinition result = new MultiViewPartViewDefinition((IntPtr)ptr, false);
@@ -206,7 +206,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
             int count = Count;
             if (index >= 0 && index < count)
             {
-                Interop.Check((int)Module1.bgf(m_pPartBase.GetImpObj(), index));
+                Interop.Check((int)Module1.bgf(m_pDefinition.GetImpObj(), index));
                 GC.KeepAlive(this);
                 return;
             }
@@ -218,7 +218,7 @@ namespace Autodesk.Aec.Building.DatabaseServices
         /// </summary>
         public unsafe void Clear()
         {
-            Interop.Check((int)Module1.bge(m_pPartBase.GetImpObj()));
+            Interop.Check((int)Module1.bge(m_pDefinition.GetImpObj()));
             GC.KeepAlive(this);
         }
     }
