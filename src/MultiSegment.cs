@@ -182,9 +182,10 @@ public class MultiSegment : Autodesk.Aec.Building.DatabaseServices.Member {
 			unsafe
 			{
 			// A segment without an end profile yields null instead of an exception.
-			if(Module1.bnv(GetImpObj(), index) != null)
+			AecGeProfile* ptr = Module1.bnv(GetImpObj(), index);
+			if(ptr != null)
 			{
-				IntPtr unmanagedPointer = new IntPtr(Module1.bnv(GetImpObj(), index));
+				IntPtr unmanagedPointer = new IntPtr(ptr);
 				// Not owned by the wrapper, for the same reason as the start profile.
 				Autodesk.Aec.Geometry.Profile result = Autodesk.Aec.Geometry.Profile.Create(unmanagedPointer, false);
 				GC.KeepAlive(this);
